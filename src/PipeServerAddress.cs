@@ -1,5 +1,3 @@
-using SharpShell.SharpContextMenu;
-
 namespace Welletec.Pilot.ShellExtensions
 {
     public class PipeServerAddress : IPipeServerAddress
