@@ -14,11 +14,10 @@ namespace Welletec.Pilot.ShellExtensions
         /// </summary>
         public static IPipeServerAddress Build(string pipeName, string filePath)
         {
-            var result = new PipeServerAddress()
+            return new PipeServerAddress()
             {
                 Address = ShellClientConstants.GetPilotPipeServerAddress(filePath, pipeName)
             };
-            return result;
         }
     }
 
