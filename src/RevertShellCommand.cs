@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Welletec.Pilot.Core;
 using Welletec.Pilot.ShellExtensions.Menu;
@@ -6,8 +7,6 @@ using Welletec.Pilot.ShellExtensions.Properties;
 
 namespace Welletec.Pilot.ShellExtensions
 {
-    using System.Linq;
-
     /// <summary>
     /// Kept out of COM registration so Explorer only reaches this command through the extension
     /// that builds it.
